@@ -60,7 +60,7 @@ namespace SinusbotUI
                 txtLog.Text = _bot.Token;
             }
             var bottinfo = _bot.botinfo;
-            txtLog.AppendText(string.Join("\n", bottinfo.system.codecs));
+            txtLog.AppendText(Environment.NewLine + string.Join(Environment.NewLine, bottinfo.system.codecs));
         }
     }
 }
