@@ -59,6 +59,11 @@ namespace SinusbotUI
                 _bot.Login(_botLoginParams.username, _botLoginParams.password, _bot.DefaultInstanceId);
                 txtLog.Text = _bot.Token;
             }
+            else if (_botLoginParams != null)
+            {
+                _bot.Login(_botLoginParams);
+                txtLog.Text = _bot.Token;
+            }
             var bottinfo = _bot.botinfo;
             txtLog.AppendText(Environment.NewLine + string.Join(Environment.NewLine, bottinfo.system.codecs));
         }

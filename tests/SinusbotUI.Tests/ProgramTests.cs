@@ -144,5 +144,22 @@ namespace SinusbotUI.Tests
             Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)refused.Response).StatusCode);
             Assert.Equal("", result.text);
         }
+
+        [Fact]
+        public void LoginWithChosenBotIdUsesThatInstance()
+        {
+            var chosen = _server.Settings.instances.Keys.First(id => id != _server.Settings.defaultInstance);
+            var result = Run(dialog => LogIn(dialog, "secret", chosen));
+            Assert.Null(result.error);
+            AssertLoggedIn(result.text, chosen);
+        }
+
+        [Fact]
+        public void EmptyBotIdWithoutDefaultInstanceFallsBackToDefault()
+        {
+            var result = Run(dialog => LogIn(dialog, "secret", ""));
+            Assert.Null(result.error);
+            AssertLoggedIn(result.text, _server.Settings.defaultInstance);
+        }
     }
 }
