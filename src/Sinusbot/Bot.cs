@@ -66,14 +66,14 @@ namespace Sinusbot
         /// Each read costs two requests: one for the default instance id, then one for that
         /// instance's log.
         /// </summary>
-        public JsonClasses.Instances.InstanceLog.Success.Entries InstanceLog
+        public JsonClasses.Instances.InstanceLog.Success.Entries[] InstanceLog
         {
             get
             {
                 var prams = new JsonClasses.Instances.InstanceLog.Params();
                 prams.instanceId = DefaultInstanceId;
                 // The ":instanceId" placeholder is replaced by the id before the path is resolved.
-                var retVal = SendRequest<JsonClasses.Instances.InstanceLog.Success.Entries>(new Uri(_baseUri, "api/v1/bot/i/:instanceId/log".Replace(":instanceId", prams.instanceId)), "GET");
+                var retVal = SendRequest<JsonClasses.Instances.InstanceLog.Success.Entries[]>(new Uri(_baseUri, "api/v1/bot/i/:instanceId/log".Replace(":instanceId", prams.instanceId)), "GET");
                 return retVal;
             }
         }

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BotServer;
 using Newtonsoft.Json.Linq;
+using Sinusbot;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -160,6 +161,18 @@ namespace SinusbotUI.Tests
             var result = Run(dialog => LogIn(dialog, "secret", ""));
             Assert.Null(result.error);
             AssertLoggedIn(result.text, _server.Settings.defaultInstance);
+        }
+
+        [Fact]
+        public void InstanceLogListsTheLoginAttemptsInOrder()
+        {
+            var bot = new Bot("127.0.0.1", _port);
+            Assert.Throws<WebException>(() => bot.Login("admin", "wrong", bot.DefaultInstanceId));
+            bot.Login("admin", "secret", bot.DefaultInstanceId);
+            var entries = bot.InstanceLog;
+            Assert.Equal(new[] { "login of admin refused", "login of admin accepted" }, entries.Select(entry => entry.message));
+            Assert.NotEqual(entries[0].severity, entries[1].severity);
+            Assert.All(entries, entry => Assert.InRange(DateTimeOffset.UtcNow.ToUnixTimeSeconds() - entry.time, 0, 60));
         }
     }
 }

@@ -17,7 +17,6 @@ namespace Sinusbot.JsonClasses.Instances
 
         public class Success
         {
-            [JsonArray]
             [JsonObject]
             public class Entries{
                 public string message {get;set;}
