@@ -10,8 +10,6 @@ using Newtonsoft.Json.Linq;
 using Sinusbot;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace SinusbotUI.Tests
 {
     /// <summary>
