@@ -50,7 +50,7 @@ namespace SinusbotUI
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnLogin_Click(object sender, EventArgs e)
         {
             if(_botLoginParams != null && _botLoginParams.botId.IsNullOrEmpty())
             {
