@@ -57,8 +57,7 @@ namespace Sinusbot
         {
             get 
             { 
-                var retVal = SendRequest<JsonClasses.General.Information.Success>(new Uri(_baseUri, "api/v1/bot/info"), "GET");
-                return retVal;
+                return SendRequest<JsonClasses.General.Information.Success>(new Uri(_baseUri, "api/v1/bot/info"), "GET");
             }
         }
 
@@ -73,8 +72,7 @@ namespace Sinusbot
                 var prams = new JsonClasses.Instances.InstanceLog.Params();
                 prams.instanceId = DefaultInstanceId;
                 // The ":instanceId" placeholder is replaced by the id before the path is resolved.
-                var retVal = SendRequest<JsonClasses.Instances.InstanceLog.Success.Entries[]>(new Uri(_baseUri, "api/v1/bot/i/:instanceId/log".Replace(":instanceId", prams.instanceId)), "GET");
-                return retVal;
+                return SendRequest<JsonClasses.Instances.InstanceLog.Success.Entries[]>(new Uri(_baseUri, "api/v1/bot/i/:instanceId/log".Replace(":instanceId", prams.instanceId)), "GET");
             }
         }
 

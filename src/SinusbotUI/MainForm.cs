@@ -64,8 +64,7 @@ namespace SinusbotUI
                 _bot.Login(_botLoginParams);
                 txtLog.Text = _bot.Token;
             }
-            var bottinfo = _bot.botinfo;
-            txtLog.AppendText(Environment.NewLine + string.Join(Environment.NewLine, bottinfo.system.codecs));
+            txtLog.AppendText(Environment.NewLine + string.Join(Environment.NewLine, _bot.botinfo.system.codecs));
         }
     }
 }
