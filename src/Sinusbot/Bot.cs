@@ -69,10 +69,10 @@ namespace Sinusbot
         {
             get
             {
-                var prams = new JsonClasses.Instances.InstanceLog.Params();
-                prams.instanceId = DefaultInstanceId;
+                var logParams = new JsonClasses.Instances.InstanceLog.Params();
+                logParams.instanceId = DefaultInstanceId;
                 // The ":instanceId" placeholder is replaced by the id before the path is resolved.
-                return SendRequest<JsonClasses.Instances.InstanceLog.Success.Entries[]>(new Uri(_baseUri, "api/v1/bot/i/:instanceId/log".Replace(":instanceId", prams.instanceId)), "GET");
+                return SendRequest<JsonClasses.Instances.InstanceLog.Success.Entries[]>(new Uri(_baseUri, "api/v1/bot/i/:instanceId/log".Replace(":instanceId", logParams.instanceId)), "GET");
             }
         }
 
@@ -170,12 +170,12 @@ namespace Sinusbot
         /// <summary>
         /// Sends the same request as the overload that takes Login.Params.
         /// </summary>
-        public JsonClasses.General.Login.Success Login(string _username, string _password, string _botId)
+        public JsonClasses.General.Login.Success Login(string username, string password, string botId)
         {
             var loginPrms = new JsonClasses.General.Login.Params();
-            loginPrms.username = _username;
-            loginPrms.password = _password;
-            loginPrms.botId = _botId;
+            loginPrms.username = username;
+            loginPrms.password = password;
+            loginPrms.botId = botId;
 
             var result = SendRequest<JsonClasses.General.Login.Success>(new Uri(_baseUri, "api/v1/bot/login"), "POST", loginPrms);
             _authToken = result.token;
