@@ -43,7 +43,7 @@ namespace Sinusbot
         public string DefaultInstanceId
         {
             get{
-                var result = SendRequest<JsonClasses.General.DefaultBot.Success>(new Uri(_baseUri, "api/v1/botId"), "GET");
+                var result = SendRequest<JsonClasses.General.DefaultBot.Success>(new Uri(_baseUri, JsonClasses.General.DefaultBot.RequestPath), JsonClasses.General.DefaultBot.RequestMethod);
                 return result.defaultBotId;
             }
         }
@@ -57,7 +57,7 @@ namespace Sinusbot
         {
             get 
             { 
-                return SendRequest<JsonClasses.General.Information.Success>(new Uri(_baseUri, "api/v1/bot/info"), "GET");
+                return SendRequest<JsonClasses.General.Information.Success>(new Uri(_baseUri, JsonClasses.General.Information.RequestPath), JsonClasses.General.Information.RequestMethod);
             }
         }
 
@@ -72,7 +72,7 @@ namespace Sinusbot
                 var logParams = new JsonClasses.Instances.InstanceLog.Params();
                 logParams.instanceId = DefaultInstanceId;
                 // The ":instanceId" placeholder is replaced by the id before the path is resolved.
-                return SendRequest<JsonClasses.Instances.InstanceLog.Success.Entries[]>(new Uri(_baseUri, "api/v1/bot/i/:instanceId/log".Replace(":instanceId", logParams.instanceId)), "GET");
+                return SendRequest<JsonClasses.Instances.InstanceLog.Success.Entries[]>(new Uri(_baseUri, JsonClasses.Instances.InstanceLog.RequestPath.Replace(":instanceId", logParams.instanceId)), JsonClasses.Instances.InstanceLog.RequestMethod);
             }
         }
 
@@ -161,7 +161,7 @@ namespace Sinusbot
         /// <param name="loginPrms">Username, password and bot id</param>
         public JsonClasses.General.Login.Success Login(Sinusbot.JsonClasses.General.Login.Params loginPrms)
         {
-            var result = SendRequest<JsonClasses.General.Login.Success>(new Uri(_baseUri,"api/v1/bot/login"),"POST", loginPrms);
+            var result = SendRequest<JsonClasses.General.Login.Success>(new Uri(_baseUri, JsonClasses.General.Login.RequestPath), JsonClasses.General.Login.RequestMethod, loginPrms);
             // The stored token is sent with every later request from this Bot.
             _authToken = result.token ;
             return result;
@@ -177,7 +177,7 @@ namespace Sinusbot
             loginPrms.password = password;
             loginPrms.botId = botId;
 
-            var result = SendRequest<JsonClasses.General.Login.Success>(new Uri(_baseUri, "api/v1/bot/login"), "POST", loginPrms);
+            var result = SendRequest<JsonClasses.General.Login.Success>(new Uri(_baseUri, JsonClasses.General.Login.RequestPath), JsonClasses.General.Login.RequestMethod, loginPrms);
             _authToken = result.token;
             return result;
         }
